@@ -1,0 +1,1171 @@
+using System;
+using System.Windows.Forms;
+using CyUSB;
+
+namespace ADRF6510_03082010
+{
+    static class Program
+    {
+        static bool xferdatasuccess;
+        static bool loaded;
+        static String device_generic = "ADRF6518"; 
+        static USBDeviceList myusbdevicelist;
+        static CyUSB.CyFX2Device mydevice;
+        static int buf_len = 25;
+        static byte[] buf = new byte[25];
+
+       
+ static Form1 mainform = new Form1();
+
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main(String[] args)
+        {
+            Application.EnableVisualStyles();
+
+ mainform.Load += new System.EventHandler(mainform_Activated);
+            mainform.write_button.Click += new System.EventHandler(write_button_Click);
+            mainform.read_button.Click += new System.EventHandler(read_button_Click);
+            mainform.vScrollBar1.Scroll += new System.Windows.Forms.ScrollEventHandler(vScrollBar1_Scroll);
+            mainform.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox1_KeyDown);
+            mainform.Freq_PlusOne.Click += new System.EventHandler(Freq_PlusOne_Click);
+            mainform.Freq_MinusOne.Click += new System.EventHandler(Freq_MinusOne_Click);
+
+
+            myusbdevicelist = new USBDeviceList(CyConst.DEVICES_CYUSB);
+            //POWER - UP INITIALIZE
+            if (myusbdevicelist.Count > 0)
+                initial_configure();
+            if (myusbdevicelist.Count == 0)
+                            {
+                    MessageBox.Show("RALDAREN ADRF6518 Evaluation Board not found");
+                    Application.Exit();
+            }
+       
+       
+        else
+        {   
+             mydevice = myusbdevicelist[0x0456,0x7050] as CyFX2Device;
+             mydevice.Reset(1);
+             loaded = mydevice.LoadExternalRam("ADRF6518.hex");
+             mydevice.Reset(0);
+             mydevice.ControlEndPt.Target = CyConst.TGT_DEVICE;
+             mydevice.ControlEndPt.ReqType = CyConst.REQ_VENDOR;
+             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+             mydevice.ControlEndPt.ReqCode = 0xDD;
+             mydevice.ControlEndPt.Value = 0;
+             mydevice.ControlEndPt.Index = 0;
+			if(args.Length == 0)
+				Application.Run(mainform);
+			else
+			{
+				int ampgain = int.Parse(args[0]);
+				int pa_ampselect = int.Parse(args[5]);
+				int hpsw = int.Parse(args[1]);
+				int voffset = int.Parse(args[2]);
+				int ana_out_src = int.Parse(args[3]);
+				int attenuation = int.Parse(args[4]);
+				int audfilt = int.Parse(args[6]);
+                mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+            mydevice.ControlEndPt.Value = (ushort)((1+(2*ampgain)+(4*hpsw)+(8*voffset)+(32*ana_out_src)+(128*attenuation) + (512*pa_ampselect) + (1024*audfilt)));
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+			}
+        }
+        }
+
+
+         private static void mainform_Activated(object sender, System.EventArgs e)
+        {
+
+            mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+
+            int ENABLE = 0;
+            int PA_AMPSELECT = 0;
+            int AMPGAIN = 0;
+            int ANAOUTSRC = 3;
+            int ATTENUATION = 3;
+            int HPSW = 2;
+            int AUDFILT = 63;
+
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * ENABLE) + (4 * AMPGAIN) + (8 * ANAOUTSRC) + (32 * ATTENUATION) + (128 * HPSW) + (512 * PA_AMPSELECT) + (1024 * AUDFILT)));
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            //read part 1
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            int Part1 = (int)buf[0];
+            int Part2 = (int)buf[1];
+
+            //formatting variables
+            int mode =      Part1 & 0x01;
+            int highlow =	((Part1 & 0x02)>>1);
+            int highlow2 =	((Part1 & 0x0c)>>2);
+            int amp =		((Part1 & 0x30)>>4);
+            int atten =	    ((Part1 & 0xc0)>>6);
+            int newadd =	Part2 & 0x01;
+            int low =		((Part2 & 0x7e)>>1);
+
+ // PA_AMPSELECT textbox6
+            mainform.textBox6.Text = string.Format("{0}", (highlow));
+            mainform.comboBox5.SelectedIndex = int.Parse(mainform.textBox6.Text);
+			
+			//variable gain textbox 5
+            mainform.textBox5.Text = string.Format("{0}", (highlow2));
+			
+			mainform.comboBox4.SelectedIndex = int.Parse(mainform.textBox5.Text);
+
+			//variable amp textbox 4
+            mainform.textBox4.Text = string.Format("{0}", (amp));
+			
+			mainform.comboBox3.SelectedIndex = int.Parse(mainform.textBox4.Text);
+
+            //cut off
+            mainform.textBox3.Text = string.Format("{0}", (low));
+
+            mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
+
+			//attenuation
+            if (atten == 3)
+            {
+                atten = 2;
+            }
+
+            mainform.textBox1.Text = string.Format("{0}", (atten));
+
+            mainform.comboBox2.SelectedIndex = int.Parse(mainform.textBox1.Text); 
+
+            mainform.textBox2.Text = string.Format("{0}", (mode));
+
+			if (highlow == 0)
+			{
+				mainform.textBox6.Text = string.Format("{0}", ("3 dB"));
+			}
+            else
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
+			}
+
+			if (highlow2 == 0)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
+
+			}
+			else if (highlow2 == 1)
+			{
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (highlow2 == 2)
+			{
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("15 dB"));
+
+
+			}
+
+			else
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("12 dB"));
+
+
+			}
+
+			if (amp == 0)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("21 dB"));
+		
+			}
+            else if (amp == 1)
+			{
+
+                mainform.textBox4.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (amp == 2)
+			{
+
+                mainform.textBox4.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+
+                mainform.textBox4.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+
+			if (atten == 0)
+			{
+                mainform.textBox1.Text = string.Format("{0}", ("15 dB"));
+
+			}
+			else if (atten == 1)
+			{
+
+                mainform.textBox1.Text = string.Format("{0}", ("12 dB"));
+
+			}
+			else if (atten == 2)
+			{
+
+                mainform.textBox1.Text = string.Format("{0}", ("9 dB"));
+
+			}
+
+			else
+			{
+
+                mainform.textBox1.Text = string.Format("{0}", ("Error"));
+
+			}
+
+            //output mode
+			if( newadd == 0 )
+			{
+                mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
+
+			}
+			else
+			{
+
+                mainform.textBox7.Text = string.Format("{0}", ("High Power"));
+
+			}
+
+			//filter
+
+			if( low == 0 )
+			{
+                mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
+
+			}
+			else
+			{
+
+                mainform.textBox8.Text = string.Format("{0}", ("Active"));
+
+			}
+			
+			if( mode == 0 )
+			{
+                mainform.textBox2.Text = string.Format("{0}", ("Enabled"));
+
+			}
+			else
+			{
+
+                mainform.textBox2.Text = string.Format("{0}", ("Disabled"));
+
+			}
+			
+
+         }
+
+
+
+        private static void read_button_Click(object sender, System.EventArgs e)
+        {
+
+
+
+            // Read back partial register
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            int Part1 = (int)buf[0];
+            int Part2 = (int)buf[1];
+
+
+              //formatting variables
+            int mode =      Part1 & 0x01;
+            int highlow =	((Part1 & 0x02)>>1);
+            int highlow2 =	((Part1 & 0x0c)>>2);
+            int amp =		((Part1 & 0x30)>>4);
+            int atten =	    ((Part1 & 0xc0)>>6);
+            int newadd =	Part2 & 0x01;
+            int low =		((Part2 & 0x7e)>>1);
+
+
+			if (highlow == 0)
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("3 dB"));
+
+			}
+            else
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
+
+			}
+
+
+			//variable gain textbox 5
+			if (highlow2 == 0)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (highlow2 == 1)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (highlow2 == 2)
+			{
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+			//variable amp textbox 4
+			if (amp == 0)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (amp == 1)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (amp == 2)
+			{
+
+
+                mainform.textBox4.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+            //cut off
+
+            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+
+
+            if (atten == 0)
+            {
+                mainform.textBox1.Text = string.Format("{0}", ("15 dB"));
+
+            }
+            else if (atten == 1)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("12 dB"));
+
+            }
+            else if (atten == 2)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("9 dB"));
+
+            }
+
+            else
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("Error"));
+
+            }
+
+
+
+
+			//filter
+
+			if(low == 0)
+			{
+                mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
+
+			}
+			else
+			{
+
+                mainform.textBox8.Text = string.Format("{0}", ("Active"));
+
+			}
+			
+			
+
+			
+            //output mode
+
+
+			
+			if( newadd == 0 )
+			{
+                mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
+
+			}
+			else
+			{
+
+                mainform.textBox7.Text = string.Format("{0}", ("High Power"));
+
+			}
+
+			
+			
+			if( mode == 0 )
+			{
+                mainform.textBox2.Text = string.Format("{0}", ("Enabled"));
+
+			}
+			else
+			{
+
+                mainform.textBox2.Text = string.Format("{0}", ("Disabled"));
+
+			}
+			
+
+
+
+        }
+
+
+        private static void textBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private static void vScrollBar1_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
+        {
+        }
+
+
+        private static void write_button_Click(object sender, System.EventArgs e)
+        {
+            mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+
+            //int-formatted variables
+            int Enable = mainform.vScrollBar2.Value - 1;
+            int PA_AMPSELECT = mainform.vScrollBar3.Value - 1;
+            int AMPGAIN = mainform.vScrollBar1.Value - 1;
+            int AMPSELECT = mainform.comboBox5.SelectedIndex;
+            int ANAOUTSRC = mainform.comboBox4.SelectedIndex;
+            int ATTENUATION = mainform.comboBox3.SelectedIndex;
+            int HPSW = mainform.comboBox2.SelectedIndex;
+            int BWSEL = mainform.comboBox1.SelectedIndex + 1;
+            mainform.textBox7.Text = string.Format("{0}", (BWSEL));
+
+            if (PA_AMPSELECT == 1)
+            {
+                BWSEL = 0;
+            }
+
+        
+
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * Enable) + (4 * AMPSELECT) + (8 * ANAOUTSRC) + (32 * ATTENUATION) + (128 * HPSW) + (512 * AMPGAIN) + (1024 * BWSEL)));
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+
+
+            //read part 1
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            int Part1 = (int)buf[0];
+            int Part2 = (int)buf[1];
+
+            //formatting variables
+            int mode = Part1 & 0x01;
+            int highlow = ((Part1 & 0x02) >> 1);
+            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int amp = ((Part1 & 0x30) >> 4);
+            int atten = ((Part1 & 0xc0) >> 6);
+            int newadd = Part2 & 0x01;
+            int low = ((Part2 & 0x7e) >> 1);
+
+
+            if (highlow == 0)
+            {
+                mainform.textBox6.Text = string.Format("{0}", ("3 dB"));
+
+            }
+            else
+            {
+                mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
+
+            }
+
+
+            //variable gain textbox 5
+            if (highlow2 == 0)
+            {
+                mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
+
+
+            }
+
+            else if (highlow2 == 1)
+            {
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
+
+            }
+            else if (highlow2 == 2)
+            {
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("15 dB"));
+
+            }
+
+            else
+            {
+                mainform.textBox5.Text = string.Format("{0}", ("12 dB"));
+
+            }
+
+
+
+  
+
+            //variable amp textbox 4
+            if (amp == 0)
+            {
+                mainform.textBox4.Text = string.Format("{0}", ("21 dB"));
+
+
+            }
+            else if (amp == 1)
+            {
+                mainform.textBox4.Text = string.Format("{0}", ("18 dB"));
+
+            }
+            else if (amp == 2)
+            {
+
+
+                mainform.textBox4.Text = string.Format("{0}", ("15 dB"));
+
+            }
+
+            else
+            {
+                mainform.textBox4.Text = string.Format("{0}", ("12 dB"));
+
+            }
+
+
+
+    
+
+            //cut off
+
+            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+
+
+            if (atten == 0)
+            {
+                mainform.textBox1.Text = string.Format("{0}", ("15 dB"));
+
+            }
+            else if (atten == 1)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("12 dB"));
+
+            }
+            else if (atten == 2)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("9 dB"));
+
+            }
+
+            else
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("Error"));
+
+            }
+
+
+
+
+            //filter
+
+            if (low == 0)
+            {
+                mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
+
+            }
+            else
+            {
+
+                mainform.textBox8.Text = string.Format("{0}", ("Active"));
+
+            }
+
+            //output mode
+
+
+            if (newadd == 0)
+            {
+                mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
+
+            }
+            else
+            {
+
+                mainform.textBox7.Text = string.Format("{0}", ("High Power"));
+
+            }
+
+
+
+            if (mode == 0)
+            {
+                mainform.textBox2.Text = string.Format("{0}", ("Enabled"));
+
+            }
+            else
+            {
+
+                mainform.textBox2.Text = string.Format("{0}", ("Disabled"));
+
+            }
+
+
+
+
+        }
+
+
+
+
+     private static void Freq_PlusOne_Click(object sender, System.EventArgs e)
+        {
+            // first read back part of the reg curr stored
+         // read back part 1
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            int Part1 = (int)buf[0];
+            int Part2 = (int)buf[1];
+
+            //formatting variables
+            int mode = Part1 & 0x01;
+            int highlow = ((Part1 & 0x02) >> 1);
+            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int amp = ((Part1 & 0x30) >> 4);
+            int atten = ((Part1 & 0xc0) >> 6);
+            int newadd = Part2 & 0x01;
+            int low = ((Part2 & 0x7e) >> 1);
+
+            //filter
+
+            if (low == 0)
+            {
+
+                MessageBox.Show("Filter is Bypassed.  Frequency will not increment!  Please Activate Filter to use the inrement function"); 
+            }
+
+
+
+            //write part
+            mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+            int p1 = mode;
+            int p2 = newadd;
+            int p3 = highlow;
+            int p4 = highlow2;
+            int p5 = amp;
+            int p6 = atten;
+            int p8 = low + 1;
+            if (p8 > 63) // 63 is max filter corner
+            {
+                p8 = 63;
+                MessageBox.Show("Filter cannot go past 63 MHz.  Filter Corner automatically set to 63 MHz.");
+            }
+
+
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * p1) + (4 * p3) + (8 * p4) + (32 * p5) + (128 * p6) + (512 * p2) + (1024 * p8)));
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+              // Read back part
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            Part1 = (int)buf[0];
+            Part2 = (int)buf[1];
+
+
+            //formatting variables
+            mode = Part1 & 0x01;
+            highlow = ((Part1 & 0x02) >> 1);
+            highlow2 = ((Part1 & 0x0c) >> 2);
+            amp = ((Part1 & 0x30) >> 4);
+            atten = ((Part1 & 0xc0) >> 6);
+            p2 = Part2 & 0x01;
+            low = ((Part2 & 0x7e) >> 1);
+
+
+            mainform.textBox3.Text = string.Format("{0}", (low));
+
+            mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
+
+			
+			if (highlow == 0)
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("3 dB"));
+
+			}
+            else
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
+
+			}
+
+
+			//variable gain textbox 5
+			if (highlow2 == 0)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (highlow2 == 1)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (highlow2 == 2)
+			{
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+			//variable amp textbox 4
+			if (amp == 0)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (amp == 1)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (amp == 2)
+			{
+
+
+                mainform.textBox4.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+            //cut off
+
+            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+
+
+            //attenuation
+            if (atten == 0)
+            {
+                mainform.textBox1.Text = string.Format("{0}", ("15 dB"));
+
+            }
+            else if (atten == 1)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("12 dB"));
+
+            }
+            else if (atten == 2)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("9 dB"));
+
+            }
+
+            else
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("Error"));
+
+            }
+
+
+
+
+			//filter
+
+			if( low == 0 )
+			{
+                mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
+
+			}
+			else
+			{
+
+                mainform.textBox8.Text = string.Format("{0}", ("Active"));
+
+			}
+			
+			
+
+
+			//output mode
+			
+			if( newadd == 0 )
+			{
+                mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
+
+			}
+			else
+			{
+
+                mainform.textBox7.Text = string.Format("{0}", ("High Power"));
+
+			}
+
+			
+			
+			if( mode == 0 )
+			{
+                mainform.textBox2.Text = string.Format("{0}", ("Enabled"));
+
+			}
+			else
+			{
+
+                mainform.textBox2.Text = string.Format("{0}", ("Disabled"));
+
+			}
+			
+       }
+
+
+
+        private static void Freq_MinusOne_Click(object sender, System.EventArgs e)
+        {
+            // first read back part of the reg curr stored
+            // read back part 1
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            int Part1 = (int)buf[0];
+            int Part2 = (int)buf[1];
+
+            //formatting variables
+            int mode = Part1 & 0x01;
+            int highlow = ((Part1 & 0x02) >> 1);
+            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int amp = ((Part1 & 0x30) >> 4);
+            int atten = ((Part1 & 0xc0) >> 6);
+            int newadd = Part2 & 0x01;
+            int low = ((Part2 & 0x7e) >> 1);
+
+            //filter
+
+            if (low == 0)
+            {
+
+                MessageBox.Show("Filter is Bypassed.  Frequency will not decrement!  Please Activate Filter to use the decrement function"); 
+            }
+
+            //write part
+            mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+            int p1 = mode;
+            int p2 = newadd;
+            int p3 = highlow;
+            int p4 = highlow2;
+            int p5 = amp;
+            int p6 = atten;
+            int p8 = low - 1;
+            if (p8 < 1) 
+            {
+                p8 = 1;
+                 MessageBox.Show("Filter cannot go past 1 MHz.  Filter Corner automatically set to 1 MHz.");
+            }
+
+
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * p1) + (4 * p3) + (8 * p4) + (32 * p5) + (128 * p6) + (512 * p2) + (1024 * p8)));
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+
+            // read back part
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            mydevice.ControlEndPt.Value = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            Part1 = (int)buf[0];
+            Part2 = (int)buf[1];
+
+
+            //formatting variables
+            mode = Part1 & 0x01;
+            highlow = ((Part1 & 0x02) >> 1);
+            highlow2 = ((Part1 & 0x0c) >> 2);
+            amp = ((Part1 & 0x30) >> 4);
+            atten = ((Part1 & 0xc0) >> 6);
+            newadd = Part2 & 0x01;
+            low = ((Part2 & 0x7e) >> 1);
+
+
+
+            mainform.textBox3.Text = string.Format("{0}", (low));
+
+            mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
+            //Gain
+
+			
+			if (highlow == 0)
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("3 dB"));
+
+			}
+            else
+			{
+                mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
+
+			}
+
+			//variable gain textbox 5
+			if (highlow2 == 0)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (highlow2 == 1)
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (highlow2 == 2)
+			{
+
+
+                mainform.textBox5.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox5.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+			//variable amp textbox 4
+			if (amp == 0)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("21 dB"));
+
+
+			}
+            else if (amp == 1)
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("18 dB"));
+
+			}
+			else if (amp == 2)
+			{
+
+
+                mainform.textBox4.Text = string.Format("{0}", ("15 dB"));
+
+			}
+
+			else
+			{
+                mainform.textBox4.Text = string.Format("{0}", ("12 dB"));
+
+			}
+
+
+
+			
+
+            //cut off
+
+            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+
+
+            //attenuation
+            if (atten == 0)
+            {
+                mainform.textBox1.Text = string.Format("{0}", ("15 dB"));
+
+            }
+            else if (atten == 1)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("12 dB"));
+
+            }
+            else if (atten == 2)
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("9 dB"));
+
+            }
+
+            else
+            {
+
+                mainform.textBox1.Text = string.Format("{0}", ("Error"));
+
+            }
+
+
+
+            //output mode
+
+			if( newadd == 0 )
+			{
+                mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
+
+			}
+			else
+			{
+
+                mainform.textBox7.Text = string.Format("{0}", ("High Power"));
+
+			}
+
+			
+			//filter mode
+
+			if( low == 0 )
+			{
+                mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
+			}
+			else
+			{
+
+                mainform.textBox8.Text = string.Format("{0}", ("Active"));
+			}
+			
+			
+
+			
+			if( mode == 0 )
+			{
+                mainform.textBox2.Text = string.Format("{0}", ("Enabled"));
+			}
+			else
+			{
+
+                mainform.textBox2.Text = string.Format("{0}", ("Disabled"));
+			}
+			
+         
+
+
+        }
+        static void initial_configure()
+        {
+            bool xferdatasuccess = false;
+			mydevice = myusbdevicelist[0] as CyFX2Device;
+            loaded = mydevice.LoadExternalRam("ADRF6702_6p0p0.hex");   
+
+            buf[0] = 0xC0;
+            buf[1] = 0x56;
+            buf[2] = 0x04;
+            buf[3] = 0x50;
+            buf[4] = 0x70;
+            buf[5] = 0x00;
+            buf[6] = 0x00;
+            buf[7] = 0x00;
+            buf[8] = 0x00;
+            buf[9] = 0x41; // A
+            buf[10] = 0x44; // D
+            buf[11] = 0x49; // I
+            buf[12] = 0x5F; // _
+            for (int i = 13; i < device_generic.Length+13; i++)
+            {
+                buf[i] = (byte)device_generic.ToCharArray()[i-13];
+            }
+            for (int i = (device_generic.Length + 13); i < 25; i++)
+            {
+                buf[i] = 0x5F; // _
+            }
+
+
+            mydevice.ControlEndPt.Target = CyConst.TGT_DEVICE;
+            mydevice.ControlEndPt.ReqType = CyConst.REQ_VENDOR;
+            mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
+            mydevice.ControlEndPt.ReqCode = 0xDE;
+            mydevice.ControlEndPt.Value = 0;
+            mydevice.ControlEndPt.Index = 0;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+
+            for (int i = 0; i < 25; i++)
+            {
+                buf[i] = 0x00;
+            }
+
+            mydevice.ControlEndPt.Direction = CyConst.DIR_FROM_DEVICE;
+            xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
+        }
+
+    }
+}
