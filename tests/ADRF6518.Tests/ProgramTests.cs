@@ -87,9 +87,9 @@ namespace ADRF6518.Tests
         }
 
         // Chooses the corner in MHz, and the filter's switch, leaving the rest as it is, and writes.
-        void WriteCorner(int mhz, int filterSwitch)
+        Tuple<List<string>, string[]> WriteCorner(int mhz, int filterSwitch)
         {
-            program.Do(() =>
+            return program.Do(() =>
             {
                 form.comboBox1.SelectedIndex = mhz - 1;
                 form.vScrollBar3.Value = filterSwitch;
@@ -199,8 +199,7 @@ namespace ADRF6518.Tests
         [Fact]
         public void Bypassed_ReadsBypassedAndSteppingShowsTheBypassMessageFirst()
         {
-            WriteCorner(20, 2);
-            Assert.Equal(new[] { "0 MHz", "Bypassed" }, program.Do(() => { }).Item2.Where((text, i) => i == 2 || i == 7));
+            Assert.Equal(new[] { "0 MHz", "Bypassed" }, WriteCorner(20, 2).Item2.Where((text, i) => i == 2 || i == 7));
 
             var up = program.Do(form.Freq_PlusOne.PerformClick);
             Assert.Equal(new[] { "Filter is Bypassed.  Frequency will not increment!  Please Activate Filter to use the inrement function" }, up.Item1);
