@@ -697,6 +697,7 @@ namespace ADRF6510_03082010
             {
 
                 MessageBox.Show("Filter is Bypassed.  Frequency will not increment!  Please Activate Filter to use the inrement function"); 
+                return;
             }
 
 
@@ -925,6 +926,7 @@ namespace ADRF6510_03082010
             {
 
                 MessageBox.Show("Filter is Bypassed.  Frequency will not decrement!  Please Activate Filter to use the decrement function"); 
+                return;
             }
 
             //write part

@@ -197,21 +197,17 @@ namespace ADRF6518.Tests
         }
 
         [Fact]
-        public void Bypassed_ReadsBypassedAndSteppingShowsTheBypassMessageFirst()
+        public void Bypassed_ReadsBypassedAndSteppingOnlySaysSo()
         {
             Assert.Equal(new[] { "0 MHz", "Bypassed" }, WriteCorner(20, 2).Item2.Where((text, i) => i == 2 || i == 7));
 
-            var up = program.Do(form.Freq_PlusOne.PerformClick);
+            var up = program.Do(() => { form.Freq_PlusOne.PerformClick(); form.read_button.PerformClick(); });
             Assert.Equal(new[] { "Filter is Bypassed.  Frequency will not increment!  Please Activate Filter to use the inrement function" }, up.Item1);
+            Assert.Equal(new[] { "0 MHz", "Bypassed" }, up.Item2.Where((text, i) => i == 2 || i == 7));
 
-            WriteCorner(20, 2);
-            var down = program.Do(form.Freq_MinusOne.PerformClick);
-            Assert.Equal(new[]
-            {
-                "Filter is Bypassed.  Frequency will not decrement!  Please Activate Filter to use the decrement function",
-                "Filter cannot go past 1 MHz.  Filter Corner automatically set to 1 MHz."
-            }, down.Item1);
-            Assert.Equal("1 MHz", down.Item2[2]);
+            var down = program.Do(() => { form.Freq_MinusOne.PerformClick(); form.read_button.PerformClick(); });
+            Assert.Equal(new[] { "Filter is Bypassed.  Frequency will not decrement!  Please Activate Filter to use the decrement function" }, down.Item1);
+            Assert.Equal(new[] { "0 MHz", "Bypassed" }, down.Item2.Where((text, i) => i == 2 || i == 7));
         }
 
         [Fact]
