@@ -26,7 +26,7 @@ namespace ADRF6510_03082010
         {
             Application.EnableVisualStyles();
 
- mainform.Load += new System.EventHandler(mainform_Activated);
+ mainform.Load += new System.EventHandler(mainform_Load);
             mainform.write_button.Click += new System.EventHandler(write_button_Click);
             mainform.read_button.Click += new System.EventHandler(read_button_Click);
             mainform.vScrollBar1.Scroll += new System.Windows.Forms.ScrollEventHandler(vScrollBar1_Scroll);
@@ -78,7 +78,7 @@ namespace ADRF6510_03082010
         }
 
 
-         private static void mainform_Activated(object sender, System.EventArgs e)
+         private static void mainform_Load(object sender, System.EventArgs e)
         {
 
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
