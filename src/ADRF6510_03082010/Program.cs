@@ -12,7 +12,7 @@ namespace ADRF6510_03082010
         static USBDeviceList myusbdevicelist;
         static CyUSB.CyFX2Device mydevice;
         static int buf_len = 25;
-        static byte[] buf = new byte[25];
+        static byte[] buf = new byte[buf_len];
 
        
  static Form1 mainform = new Form1();
@@ -99,8 +99,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            int Part1 = (int)buf[0];
-            int Part2 = (int)buf[1];
+            int Part1 = buf[0];
+            int Part2 = buf[1];
 
             //formatting variables
             int mode =      Part1 & 0x01;
@@ -285,8 +285,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            int Part1 = (int)buf[0];
-            int Part2 = (int)buf[1];
+            int Part1 = buf[0];
+            int Part2 = buf[1];
 
 
               //formatting variables
@@ -499,8 +499,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            int Part1 = (int)buf[0];
-            int Part2 = (int)buf[1];
+            int Part1 = buf[0];
+            int Part2 = buf[1];
 
             //formatting variables
             int mode = Part1 & 0x01;
@@ -679,8 +679,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            int Part1 = (int)buf[0];
-            int Part2 = (int)buf[1];
+            int Part1 = buf[0];
+            int Part2 = buf[1];
 
             //formatting variables
             int mode = Part1 & 0x01;
@@ -726,8 +726,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            Part1 = (int)buf[0];
-            Part2 = (int)buf[1];
+            Part1 = buf[0];
+            Part2 = buf[1];
 
 
             //formatting variables
@@ -908,8 +908,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            int Part1 = (int)buf[0];
-            int Part2 = (int)buf[1];
+            int Part1 = buf[0];
+            int Part2 = buf[1];
 
             //formatting variables
             int mode = Part1 & 0x01;
@@ -954,8 +954,8 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Value = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            Part1 = (int)buf[0];
-            Part2 = (int)buf[1];
+            Part1 = buf[0];
+            Part2 = buf[1];
 
 
             //formatting variables
@@ -1125,7 +1125,6 @@ namespace ADRF6510_03082010
         }
         static void initial_configure()
         {
-            bool xferdatasuccess = false;
 			mydevice = myusbdevicelist[0] as CyFX2Device;
             loaded = mydevice.LoadExternalRam("ADRF6702_6p0p0.hex");   
 
@@ -1144,9 +1143,9 @@ namespace ADRF6510_03082010
             buf[12] = 0x5F; // _
             for (int i = 13; i < device_generic.Length+13; i++)
             {
-                buf[i] = (byte)device_generic.ToCharArray()[i-13];
+                buf[i] = (byte)device_generic[i-13];
             }
-            for (int i = (device_generic.Length + 13); i < 25; i++)
+            for (int i = (device_generic.Length + 13); i < buf.Length; i++)
             {
                 buf[i] = 0x5F; // _
             }
@@ -1160,7 +1159,7 @@ namespace ADRF6510_03082010
             mydevice.ControlEndPt.Index = 0;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
-            for (int i = 0; i < 25; i++)
+            for (int i = 0; i < buf.Length; i++)
             {
                 buf[i] = 0x00;
             }
