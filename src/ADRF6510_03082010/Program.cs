@@ -704,21 +704,15 @@ namespace ADRF6510_03082010
 
             //write part
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            int p1 = mode;
-            int p2 = newadd;
-            int p3 = highlow;
-            int p4 = highlow2;
-            int p5 = amp;
-            int p6 = atten;
-            int p8 = low + 1;
-            if (p8 > 63) // 63 is max filter corner
+            int newcorner = low + 1;
+            if (newcorner > 63) // 63 is max filter corner
             {
-                p8 = 63;
+                newcorner = 63;
                 MessageBox.Show("Filter cannot go past 63 MHz.  Filter Corner automatically set to 63 MHz.");
             }
 
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * p1) + (4 * p3) + (8 * p4) + (32 * p5) + (128 * p6) + (512 * p2) + (1024 * p8)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * highlow2) + (32 * amp) + (128 * atten) + (512 * newadd) + (1024 * newcorner)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
               // Read back part
@@ -736,7 +730,7 @@ namespace ADRF6510_03082010
             highlow2 = ((Part1 & 0x0c) >> 2);
             amp = ((Part1 & 0x30) >> 4);
             atten = ((Part1 & 0xc0) >> 6);
-            p2 = Part2 & 0x01;
+            newadd = Part2 & 0x01;
             low = ((Part2 & 0x7e) >> 1);
 
 
@@ -931,21 +925,15 @@ namespace ADRF6510_03082010
 
             //write part
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            int p1 = mode;
-            int p2 = newadd;
-            int p3 = highlow;
-            int p4 = highlow2;
-            int p5 = amp;
-            int p6 = atten;
-            int p8 = low - 1;
-            if (p8 < 1) 
+            int newcorner = low - 1;
+            if (newcorner < 1) 
             {
-                p8 = 1;
+                newcorner = 1;
                  MessageBox.Show("Filter cannot go past 1 MHz.  Filter Corner automatically set to 1 MHz.");
             }
 
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * p1) + (4 * p3) + (8 * p4) + (32 * p5) + (128 * p6) + (512 * p2) + (1024 * p8)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * highlow2) + (32 * amp) + (128 * atten) + (512 * newadd) + (1024 * newcorner)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
 
