@@ -105,18 +105,18 @@ namespace ADRF6510_03082010
             //formatting variables
             int mode =      Part1 & 0x01;
             int highlow =	((Part1 & 0x02)>>1);
-            int highlow2 =	((Part1 & 0x0c)>>2);
+            int vargain =	((Part1 & 0x0c)>>2);
             int amp =		((Part1 & 0x30)>>4);
             int atten =	    ((Part1 & 0xc0)>>6);
-            int newadd =	Part2 & 0x01;
-            int low =		((Part2 & 0x7e)>>1);
+            int highpower =	Part2 & 0x01;
+            int corner =		((Part2 & 0x7e)>>1);
 
  // PA_AMPSELECT textbox6
             mainform.textBox6.Text = string.Format("{0}", (highlow));
             mainform.comboBox5.SelectedIndex = int.Parse(mainform.textBox6.Text);
 			
 			//variable gain textbox 5
-            mainform.textBox5.Text = string.Format("{0}", (highlow2));
+            mainform.textBox5.Text = string.Format("{0}", (vargain));
 			
 			mainform.comboBox4.SelectedIndex = int.Parse(mainform.textBox5.Text);
 
@@ -126,7 +126,7 @@ namespace ADRF6510_03082010
 			mainform.comboBox3.SelectedIndex = int.Parse(mainform.textBox4.Text);
 
             //cut off
-            mainform.textBox3.Text = string.Format("{0}", (low));
+            mainform.textBox3.Text = string.Format("{0}", (corner));
 
             mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
 
@@ -151,19 +151,19 @@ namespace ADRF6510_03082010
                 mainform.textBox6.Text = string.Format("{0}", ("9 dB"));
 			}
 
-			if (highlow2 == 0)
+			if (vargain == 0)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
 
 			}
-			else if (highlow2 == 1)
+			else if (vargain == 1)
 			{
 
 
                 mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
 
 			}
-			else if (highlow2 == 2)
+			else if (vargain == 2)
 			{
 
 
@@ -204,7 +204,7 @@ namespace ADRF6510_03082010
 
 			}
 
-            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+            mainform.textBox3.Text = string.Format("{0}", (corner + " " + "MHz"));
 
 			if (atten == 0)
 			{
@@ -232,7 +232,7 @@ namespace ADRF6510_03082010
 			}
 
             //output mode
-			if( newadd == 0 )
+			if( highpower == 0 )
 			{
                 mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
 
@@ -246,7 +246,7 @@ namespace ADRF6510_03082010
 
 			//filter
 
-			if( low == 0 )
+			if( corner == 0 )
 			{
                 mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
 
@@ -292,11 +292,11 @@ namespace ADRF6510_03082010
               //formatting variables
             int mode =      Part1 & 0x01;
             int highlow =	((Part1 & 0x02)>>1);
-            int highlow2 =	((Part1 & 0x0c)>>2);
+            int vargain =	((Part1 & 0x0c)>>2);
             int amp =		((Part1 & 0x30)>>4);
             int atten =	    ((Part1 & 0xc0)>>6);
-            int newadd =	Part2 & 0x01;
-            int low =		((Part2 & 0x7e)>>1);
+            int highpower =	Part2 & 0x01;
+            int corner =		((Part2 & 0x7e)>>1);
 
 
 			if (highlow == 0)
@@ -312,18 +312,18 @@ namespace ADRF6510_03082010
 
 
 			//variable gain textbox 5
-			if (highlow2 == 0)
+			if (vargain == 0)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
 
 
 			}
-            else if (highlow2 == 1)
+            else if (vargain == 1)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
 
 			}
-			else if (highlow2 == 2)
+			else if (vargain == 2)
 			{
 
 
@@ -373,7 +373,7 @@ namespace ADRF6510_03082010
 
             //cut off
 
-            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+            mainform.textBox3.Text = string.Format("{0}", (corner + " " + "MHz"));
 
 
             if (atten == 0)
@@ -406,7 +406,7 @@ namespace ADRF6510_03082010
 
 			//filter
 
-			if(low == 0)
+			if(corner == 0)
 			{
                 mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
 
@@ -425,7 +425,7 @@ namespace ADRF6510_03082010
 
 
 			
-			if( newadd == 0 )
+			if( highpower == 0 )
 			{
                 mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
 
@@ -505,11 +505,11 @@ namespace ADRF6510_03082010
             //formatting variables
             int mode = Part1 & 0x01;
             int highlow = ((Part1 & 0x02) >> 1);
-            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int vargain = ((Part1 & 0x0c) >> 2);
             int amp = ((Part1 & 0x30) >> 4);
             int atten = ((Part1 & 0xc0) >> 6);
-            int newadd = Part2 & 0x01;
-            int low = ((Part2 & 0x7e) >> 1);
+            int highpower = Part2 & 0x01;
+            int corner = ((Part2 & 0x7e) >> 1);
 
 
             if (highlow == 0)
@@ -525,21 +525,21 @@ namespace ADRF6510_03082010
 
 
             //variable gain textbox 5
-            if (highlow2 == 0)
+            if (vargain == 0)
             {
                 mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
 
 
             }
 
-            else if (highlow2 == 1)
+            else if (vargain == 1)
             {
 
 
                 mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
 
             }
-            else if (highlow2 == 2)
+            else if (vargain == 2)
             {
 
 
@@ -589,7 +589,7 @@ namespace ADRF6510_03082010
 
             //cut off
 
-            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+            mainform.textBox3.Text = string.Format("{0}", (corner + " " + "MHz"));
 
 
             if (atten == 0)
@@ -622,7 +622,7 @@ namespace ADRF6510_03082010
 
             //filter
 
-            if (low == 0)
+            if (corner == 0)
             {
                 mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
 
@@ -637,7 +637,7 @@ namespace ADRF6510_03082010
             //output mode
 
 
-            if (newadd == 0)
+            if (highpower == 0)
             {
                 mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
 
@@ -685,15 +685,15 @@ namespace ADRF6510_03082010
             //formatting variables
             int mode = Part1 & 0x01;
             int highlow = ((Part1 & 0x02) >> 1);
-            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int vargain = ((Part1 & 0x0c) >> 2);
             int amp = ((Part1 & 0x30) >> 4);
             int atten = ((Part1 & 0xc0) >> 6);
-            int newadd = Part2 & 0x01;
-            int low = ((Part2 & 0x7e) >> 1);
+            int highpower = Part2 & 0x01;
+            int corner = ((Part2 & 0x7e) >> 1);
 
             //filter
 
-            if (low == 0)
+            if (corner == 0)
             {
 
                 MessageBox.Show("Filter is Bypassed.  Frequency will not increment!  Please Activate Filter to use the inrement function"); 
@@ -704,7 +704,7 @@ namespace ADRF6510_03082010
 
             //write part
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            int newcorner = low + 1;
+            int newcorner = corner + 1;
             if (newcorner > 63) // 63 is max filter corner
             {
                 newcorner = 63;
@@ -712,7 +712,7 @@ namespace ADRF6510_03082010
             }
 
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * highlow2) + (32 * amp) + (128 * atten) + (512 * newadd) + (1024 * newcorner)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * vargain) + (32 * amp) + (128 * atten) + (512 * highpower) + (1024 * newcorner)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
               // Read back part
@@ -727,14 +727,14 @@ namespace ADRF6510_03082010
             //formatting variables
             mode = Part1 & 0x01;
             highlow = ((Part1 & 0x02) >> 1);
-            highlow2 = ((Part1 & 0x0c) >> 2);
+            vargain = ((Part1 & 0x0c) >> 2);
             amp = ((Part1 & 0x30) >> 4);
             atten = ((Part1 & 0xc0) >> 6);
-            newadd = Part2 & 0x01;
-            low = ((Part2 & 0x7e) >> 1);
+            highpower = Part2 & 0x01;
+            corner = ((Part2 & 0x7e) >> 1);
 
 
-            mainform.textBox3.Text = string.Format("{0}", (low));
+            mainform.textBox3.Text = string.Format("{0}", (corner));
 
             mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
 
@@ -752,18 +752,18 @@ namespace ADRF6510_03082010
 
 
 			//variable gain textbox 5
-			if (highlow2 == 0)
+			if (vargain == 0)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
 
 
 			}
-            else if (highlow2 == 1)
+            else if (vargain == 1)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
 
 			}
-			else if (highlow2 == 2)
+			else if (vargain == 2)
 			{
 
 
@@ -813,7 +813,7 @@ namespace ADRF6510_03082010
 
             //cut off
 
-            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+            mainform.textBox3.Text = string.Format("{0}", (corner + " " + "MHz"));
 
 
             //attenuation
@@ -847,7 +847,7 @@ namespace ADRF6510_03082010
 
 			//filter
 
-			if( low == 0 )
+			if( corner == 0 )
 			{
                 mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
 
@@ -864,7 +864,7 @@ namespace ADRF6510_03082010
 
 			//output mode
 			
-			if( newadd == 0 )
+			if( highpower == 0 )
 			{
                 mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
 
@@ -908,15 +908,15 @@ namespace ADRF6510_03082010
             //formatting variables
             int mode = Part1 & 0x01;
             int highlow = ((Part1 & 0x02) >> 1);
-            int highlow2 = ((Part1 & 0x0c) >> 2);
+            int vargain = ((Part1 & 0x0c) >> 2);
             int amp = ((Part1 & 0x30) >> 4);
             int atten = ((Part1 & 0xc0) >> 6);
-            int newadd = Part2 & 0x01;
-            int low = ((Part2 & 0x7e) >> 1);
+            int highpower = Part2 & 0x01;
+            int corner = ((Part2 & 0x7e) >> 1);
 
             //filter
 
-            if (low == 0)
+            if (corner == 0)
             {
 
                 MessageBox.Show("Filter is Bypassed.  Frequency will not decrement!  Please Activate Filter to use the decrement function"); 
@@ -925,7 +925,7 @@ namespace ADRF6510_03082010
 
             //write part
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            int newcorner = low - 1;
+            int newcorner = corner - 1;
             if (newcorner < 1) 
             {
                 newcorner = 1;
@@ -933,7 +933,7 @@ namespace ADRF6510_03082010
             }
 
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * highlow2) + (32 * amp) + (128 * atten) + (512 * newadd) + (1024 * newcorner)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * mode) + (4 * highlow) + (8 * vargain) + (32 * amp) + (128 * atten) + (512 * highpower) + (1024 * newcorner)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
 
@@ -949,15 +949,15 @@ namespace ADRF6510_03082010
             //formatting variables
             mode = Part1 & 0x01;
             highlow = ((Part1 & 0x02) >> 1);
-            highlow2 = ((Part1 & 0x0c) >> 2);
+            vargain = ((Part1 & 0x0c) >> 2);
             amp = ((Part1 & 0x30) >> 4);
             atten = ((Part1 & 0xc0) >> 6);
-            newadd = Part2 & 0x01;
-            low = ((Part2 & 0x7e) >> 1);
+            highpower = Part2 & 0x01;
+            corner = ((Part2 & 0x7e) >> 1);
 
 
 
-            mainform.textBox3.Text = string.Format("{0}", (low));
+            mainform.textBox3.Text = string.Format("{0}", (corner));
 
             mainform.comboBox1.SelectedIndex = int.Parse(mainform.textBox3.Text) - 1;
             //Gain
@@ -975,18 +975,18 @@ namespace ADRF6510_03082010
 			}
 
 			//variable gain textbox 5
-			if (highlow2 == 0)
+			if (vargain == 0)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("21 dB"));
 
 
 			}
-            else if (highlow2 == 1)
+            else if (vargain == 1)
 			{
                 mainform.textBox5.Text = string.Format("{0}", ("18 dB"));
 
 			}
-			else if (highlow2 == 2)
+			else if (vargain == 2)
 			{
 
 
@@ -1036,7 +1036,7 @@ namespace ADRF6510_03082010
 
             //cut off
 
-            mainform.textBox3.Text = string.Format("{0}", (low + " " + "MHz"));
+            mainform.textBox3.Text = string.Format("{0}", (corner + " " + "MHz"));
 
 
             //attenuation
@@ -1069,7 +1069,7 @@ namespace ADRF6510_03082010
 
             //output mode
 
-			if( newadd == 0 )
+			if( highpower == 0 )
 			{
                 mainform.textBox7.Text = string.Format("{0}", ("Low Power"));
 
@@ -1084,7 +1084,7 @@ namespace ADRF6510_03082010
 			
 			//filter mode
 
-			if( low == 0 )
+			if( corner == 0 )
 			{
                 mainform.textBox8.Text = string.Format("{0}", ("Bypassed"));
 			}
