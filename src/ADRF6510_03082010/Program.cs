@@ -62,15 +62,15 @@ namespace ADRF6510_03082010
 				Application.Run(mainform);
 			else
 			{
-				int ampgain = int.Parse(args[0]);
+				int enable = int.Parse(args[0]);
 				int pa_ampselect = int.Parse(args[5]);
-				int hpsw = int.Parse(args[1]);
-				int voffset = int.Parse(args[2]);
-				int ana_out_src = int.Parse(args[3]);
+				int gain = int.Parse(args[1]);
+				int vargain = int.Parse(args[2]);
+				int ampgain = int.Parse(args[3]);
 				int attenuation = int.Parse(args[4]);
-				int audfilt = int.Parse(args[6]);
+				int bwsel = int.Parse(args[6]);
                 mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            mydevice.ControlEndPt.Value = (ushort)((1+(2*ampgain)+(4*hpsw)+(8*voffset)+(32*ana_out_src)+(128*attenuation) + (512*pa_ampselect) + (1024*audfilt)));
+            mydevice.ControlEndPt.Value = (ushort)((1+(2*enable)+(4*gain)+(8*vargain)+(32*ampgain)+(128*attenuation) + (512*pa_ampselect) + (1024*bwsel)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
 			}
@@ -85,13 +85,13 @@ namespace ADRF6510_03082010
 
             int ENABLE = 0;
             int PA_AMPSELECT = 0;
-            int AMPGAIN = 0;
-            int ANAOUTSRC = 3;
-            int ATTENUATION = 3;
-            int HPSW = 2;
-            int AUDFILT = 63;
+            int GAIN = 0;
+            int VARGAIN = 3;
+            int AMPGAIN = 3;
+            int ATTENUATION = 2;
+            int BWSEL = 63;
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * ENABLE) + (4 * AMPGAIN) + (8 * ANAOUTSRC) + (32 * ATTENUATION) + (128 * HPSW) + (512 * PA_AMPSELECT) + (1024 * AUDFILT)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * ENABLE) + (4 * GAIN) + (8 * VARGAIN) + (32 * AMPGAIN) + (128 * ATTENUATION) + (512 * PA_AMPSELECT) + (1024 * BWSEL)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
             //read part 1
@@ -111,7 +111,7 @@ namespace ADRF6510_03082010
             int highpower =	Part2 & 0x01;
             int corner =		((Part2 & 0x7e)>>1);
 
- // PA_AMPSELECT textbox6
+ // gain textbox6
             mainform.textBox6.Text = string.Format("{0}", (highlow));
             mainform.comboBox5.SelectedIndex = int.Parse(mainform.textBox6.Text);
 			
@@ -472,23 +472,23 @@ namespace ADRF6510_03082010
 
             //int-formatted variables
             int Enable = mainform.vScrollBar2.Value - 1;
-            int PA_AMPSELECT = mainform.vScrollBar3.Value - 1;
-            int AMPGAIN = mainform.vScrollBar1.Value - 1;
-            int AMPSELECT = mainform.comboBox5.SelectedIndex;
-            int ANAOUTSRC = mainform.comboBox4.SelectedIndex;
-            int ATTENUATION = mainform.comboBox3.SelectedIndex;
-            int HPSW = mainform.comboBox2.SelectedIndex;
+            int BYPASS = mainform.vScrollBar3.Value - 1;
+            int PA_AMPSELECT = mainform.vScrollBar1.Value - 1;
+            int GAIN = mainform.comboBox5.SelectedIndex;
+            int VARGAIN = mainform.comboBox4.SelectedIndex;
+            int AMPGAIN = mainform.comboBox3.SelectedIndex;
+            int ATTENUATION = mainform.comboBox2.SelectedIndex;
             int BWSEL = mainform.comboBox1.SelectedIndex + 1;
             mainform.textBox7.Text = string.Format("{0}", (BWSEL));
 
-            if (PA_AMPSELECT == 1)
+            if (BYPASS == 1)
             {
                 BWSEL = 0;
             }
 
         
 
-            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * Enable) + (4 * AMPSELECT) + (8 * ANAOUTSRC) + (32 * ATTENUATION) + (128 * HPSW) + (512 * AMPGAIN) + (1024 * BWSEL)));
+            mydevice.ControlEndPt.Value = (ushort)((1 + (2 * Enable) + (4 * GAIN) + (8 * VARGAIN) + (32 * AMPGAIN) + (128 * ATTENUATION) + (512 * PA_AMPSELECT) + (1024 * BWSEL)));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
 
